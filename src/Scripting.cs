@@ -34,10 +34,7 @@ namespace Form_XNA2
             compile_params.ReferencedAssemblies.Add("System.dll");
 
             // Now compile the added strings.
-            CompilerResults compiled_results = compiler.CompileAssemblyFromSource(compile_params, Source);
-
-            // Return everything
-            return compiled_results;
+            return compiler.CompileAssemblyFromSource(compile_params, Source);
         }
 
         public static object FindInterface(Assembly DLL, string InterfaceName)
